@@ -1,0 +1,41 @@
+using System;
+using System.ComponentModel;
+using System.Reflection;
+
+namespace Patagames.Ocr.Enums
+{
+    internal static class LanguagesMethods
+    {
+        /// <summary>
+        /// Returns the Description text, for example "eng" for Languages.English. It is empty when
+        /// the member has no Description.
+        /// </summary>
+        public static string GetIsoName(Enum value)
+        {
+            string descr, descrEx;
+            getEnumDescription(value, out descr, out descrEx);
+            return descr;
+        }
+        private static void getEnumDescription(Enum value, out string desc, out string descEx)
+        {
+            desc = "";
+            descEx = "";
+            var errYears = (value.GetType().GetField(value.ToString()).GetCustomAttributes(false));
+            foreach (Object errYear in errYears)
+            {
+                // Attributes are matched by type name, so an attribute type with a different full
+                // name is skipped.
+                if (errYear.ToString() == "System.ComponentModel.DescriptionAttribute")
+                    desc = (errYear as DescriptionAttribute).Description;
+                else
+                    if (errYear.ToString() == "Patagames.Ocr.DescriptionExAttribute")
+                {
+                    FieldInfo fi = errYear.GetType().GetField("text",
+                        BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.GetField);
+                    if (fi != null)
+                        descEx = fi.GetValue(errYear).ToString();
+                }
+            }
+        }
+    }
+}
