@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using Patagames.Ocr.InputFilters;
 
 namespace Patagames.Ocr
 {
@@ -13,6 +14,12 @@ namespace Patagames.Ocr
     {
         public IntPtr Handle { get; private set; }
         private Dictionary<IntPtr, OcrInputFilter> _mgr = new Dictionary<IntPtr, OcrInputFilter>();
+        /// <summary>
+        /// Initializes a new instance of the OcrFilterCollection class over a new native filter holder
+        /// </summary>
+        public OcrFilterCollection() : this(Tesseract.PTGImageFilterHolder_Create())
+        {
+        }
         internal OcrFilterCollection(IntPtr handle)
         {
             // A zero handle is refused here, so every later native call gets a non-zero holder.

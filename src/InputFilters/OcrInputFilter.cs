@@ -103,6 +103,8 @@ namespace Patagames.Ocr.InputFilters
 					return new OcrRotate(handle);
 				case InputFilterType.WhiteBackground:
 					return new OcrWhiteBackground(handle);
+				case InputFilterType.ToGray:
+					return new OcrToGray(handle);
 				default:
 					return null;
 			}
