@@ -28,8 +28,7 @@ namespace Patagames.Ocr.Tests
             Assert.True(filters.Remove(invert));
             Assert.Equal(new OcrInputFilter[] { gray, rotate }, filters);
             Assert.Equal(1, filters.IndexOf(rotate));
-            Assert.True(filters.Contains(gray));
-            Assert.False(filters.Contains(new OcrInvert()));
+            Assert.Equal((true, false), (filters.Contains(gray), filters.Contains(new OcrInvert())));
 
             var copy = new OcrInputFilter[3];
             filters.CopyTo(copy, 1);
