@@ -492,7 +492,8 @@ void *PTGFilter_Execute(Filter *f, PIX *src)
         d = enhance_resolution(f, src);
         break;
     case INVERT:
-        d = pixInvert(NULL, src);
+        p = pixRemoveColormap(src, REMOVE_CMAP_BASED_ON_SRC);
+        d = pixInvert(NULL, p);
         break;
     case REMOVEBORDER:
         d = remove_border(f, src);
@@ -502,10 +503,8 @@ void *PTGFilter_Execute(Filter *f, PIX *src)
                       i[2] ? pixGetWidth(src) : 0, i[2] ? pixGetHeight(src) : 0);
         break;
     case TOGRAY:
-        p = pixCopy(NULL, src);
-        if (!i[0])
-            pixDestroyColormap(p);
-        d = pixConvertTo8(p, FALSE);
+        p = pixRemoveColormap(src, REMOVE_CMAP_TO_GRAYSCALE);
+        d = pixConvertTo8(p, i[0]);
         break;
     case WHITEBACKGROUND:
         p = gray_or_rgb(src);
