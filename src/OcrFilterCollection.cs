@@ -59,6 +59,8 @@ namespace Patagames.Ocr
                     throw new ArgumentNullException();
                 if (index < 0 || index >= Count)
                     throw new IndexOutOfRangeException();
+                if (Tesseract.PTGFilter_GetHolder(value.Handle) != IntPtr.Zero)
+                    throw new InvalidOperationException();
 
                 // Replacing an entry is a remove followed by an insert. The old wrapper's cache
                 // entry is dropped before the new one is registered.
@@ -81,6 +83,8 @@ namespace Patagames.Ocr
         {
             if (item == null)
                 throw new ArgumentNullException();
+            if (Tesseract.PTGFilter_GetHolder(item.Handle) != IntPtr.Zero)
+                throw new InvalidOperationException();
             Tesseract.PTGImageFilterHolder_InsertAt(Handle, index, item.Handle);
             MgrAdd(item);
         }

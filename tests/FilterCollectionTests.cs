@@ -46,6 +46,10 @@ namespace Patagames.Ocr.Tests
             filters.Add(held);
             Assert.Throws<InvalidOperationException>(() => filters.Add(held));
             Assert.Throws<InvalidOperationException>(() => new OcrFilterCollection().Add(held));
+            var other = new OcrFilterCollection { new OcrInvert() };
+            Assert.Throws<InvalidOperationException>(() => other.Insert(0, held));
+            Assert.Throws<InvalidOperationException>(() => other[0] = held);
+            Assert.Single(other);
 
             // A held filter's Dispose leaves it to the collection; removing it destroys it.
             held.Dispose();

@@ -86,6 +86,12 @@ namespace Patagames.Ocr.Tests
         }
 
         [Fact]
+        public void AWholeNumberGivenForAFloatSettingIsTakenAsThatSetting()
+        {
+            Assert.Equal((2f, 10f, 2f), (new OcrContrast(2).Factor, new OcrRotate(10).Angle, new OcrWhiteBackground(2).Gamma));
+        }
+
+        [Fact]
         public void InflatingAPictureFileAddsTheMarginInTheColourAsked()
         {
             using var source = OcrPix.FromFile(WritePgm(4, 3, 100));

@@ -30,7 +30,7 @@ namespace Patagames.Ocr.InputFilters
 			}
 		}
 
-		public OcrContrast(nint handle)
+		internal OcrContrast(nint handle)
 			: base(handle)
 		{
 

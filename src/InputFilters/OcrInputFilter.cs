@@ -148,7 +148,7 @@ namespace Patagames.Ocr.InputFilters
 
 			// Returns null when the native filter yields no image; otherwise the result is wrapped
 			// in a new OcrPix.
-			nint hpix = Tesseract.PTGFilter_Execute(_handle, sourceImage.Handle);
+			nint hpix = Tesseract.PTGFilter_Execute(Handle, sourceImage.Handle);
 			if (hpix == IntPtr.Zero)
 				return null;
 			return new OcrPix(hpix, true);
@@ -159,20 +159,20 @@ namespace Patagames.Ocr.InputFilters
 			Tesseract.PTGFilter_SubscribeOnDestroy(Handle, _onDestroyCallback);
 
 			List<OcrInputFilter> list;
-			if (_mgrCallbacks.ContainsKey(_handle))
+			lock (_lockMgr)
 			{
-				list = _mgrCallbacks[_handle];
-			}
-			else
-			{
-				list = new List<OcrInputFilter>();
-				lock (_lockMgr)
+				if (_mgrCallbacks.ContainsKey(_handle))
 				{
-					_mgrCallbacks.Add(_handle, list);
+					list = _mgrCallbacks[_handle];
 				}
+				else
+				{
+					list = new List<OcrInputFilter>();
+					_mgrCallbacks.Add(_handle, list);
 
+				}
+				list.Add(this);
 			}
-			list.Add(this);
 		}
 
 		/// <summary>
@@ -181,18 +181,18 @@ namespace Patagames.Ocr.InputFilters
 		/// </summary>
 		private static void OnDestroyCalback(nint handle)
 		{
-			if (_mgrCallbacks.ContainsKey(handle))
+			lock (_lockMgr)
 			{
-				var list = _mgrCallbacks[handle];
-				for (int i = list.Count - 1; i >= 0; i--)
+				if (_mgrCallbacks.ContainsKey(handle))
 				{
-					list[i].OnDestroy();
-					list[i].IsDisposed = true;
-					list[i]._handle = IntPtr.Zero;
-				}
-				list.Clear();
-				lock (_lockMgr)
-				{
+					var list = _mgrCallbacks[handle];
+					for (int i = list.Count - 1; i >= 0; i--)
+					{
+						list[i].OnDestroy();
+						list[i].IsDisposed = true;
+						list[i]._handle = IntPtr.Zero;
+					}
+					list.Clear();
 					_mgrCallbacks.Remove(handle);
 				}
 			}

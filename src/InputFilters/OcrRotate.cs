@@ -105,7 +105,7 @@ namespace Patagames.Ocr.InputFilters
 		}
 
 
-		public OcrRotate(nint handle)
+		internal OcrRotate(nint handle)
 			: base(handle)
 		{
 

@@ -154,7 +154,7 @@ namespace Patagames.Ocr.InputFilters
         /// Initializes a new instance of the OcrWhiteBackground class
         /// </summary>
         /// <param name="handle"></param>
-        public OcrWhiteBackground(IntPtr handle) : base(handle)
+        internal OcrWhiteBackground(IntPtr handle) : base(handle)
         {
         }
         /// <summary>
