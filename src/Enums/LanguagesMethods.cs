@@ -20,20 +20,20 @@ namespace Patagames.Ocr.Enums
         {
             desc = "";
             descEx = "";
-            var errYears = (value.GetType().GetField(value.ToString()).GetCustomAttributes(false));
-            foreach (Object errYear in errYears)
+            var attributes = value.GetType().GetField(value.ToString()).GetCustomAttributes(false);
+            foreach (Object attribute in attributes)
             {
                 // Attributes are matched by type name, so an attribute type with a different full
                 // name is skipped.
-                if (errYear.ToString() == "System.ComponentModel.DescriptionAttribute")
-                    desc = (errYear as DescriptionAttribute).Description;
+                if (attribute.ToString() == "System.ComponentModel.DescriptionAttribute")
+                    desc = (attribute as DescriptionAttribute).Description;
                 else
-                    if (errYear.ToString() == "Patagames.Ocr.DescriptionExAttribute")
+                    if (attribute.ToString() == "Patagames.Ocr.DescriptionExAttribute")
                 {
-                    FieldInfo fi = errYear.GetType().GetField("text",
+                    FieldInfo fi = attribute.GetType().GetField("text",
                         BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.GetField);
                     if (fi != null)
-                        descEx = fi.GetValue(errYear).ToString();
+                        descEx = fi.GetValue(attribute).ToString();
                 }
             }
         }
