@@ -13,13 +13,13 @@ namespace Patagames.Ocr.InputFilters
 		{
 			get
 			{
-				int num;
+				int threshold;
 				BinMode mode;
-				if (!Tesseract.PTGFilter_GetParamsBinarize(base.Handle, out mode, out num))
+				if (!Tesseract.PTGFilter_GetParamsBinarize(base.Handle, out mode, out threshold))
 				{
 					throw new InvalidOperationException();
 				}
-				return num;
+				return threshold;
 			}
 			set
 			{
